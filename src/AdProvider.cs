@@ -7,7 +7,7 @@ public class AdProvider
 {
     public int id;
     public string name;
-    public ProviderType AdType;
+    public AdProviderType AdType;
 
     /// <summary>
     /// Test and release keys sit side by side, so one record serves both builds.
