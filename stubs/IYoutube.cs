@@ -4,35 +4,22 @@ using UnityEngine;
 
 public class IYoutubeDelegate : MonoBehaviour
 {
-    public enum MPMoviePlaybackState
-    {
-        MPMoviePlaybackStatePlaying,
-        MPMoviePlaybackStateFinish
-    }
+    public enum MPMoviePlaybackState { MPMoviePlaybackStatePlaying, MPMoviePlaybackStateFinish }
 
     internal static IYoutubeDelegate current;
 
     public event System.Action<MPMoviePlaybackState> MPMoviePlaybackStateCallback;
 
-    public IYoutubeDelegate()
-    {
-        current = this;
-    }
+    public IYoutubeDelegate() => current = this;
 
-    internal void Report(MPMoviePlaybackState state)
-    {
-        MPMoviePlaybackStateCallback?.Invoke(state);
-    }
+    internal void Report(MPMoviePlaybackState state) => MPMoviePlaybackStateCallback?.Invoke(state);
 }
 
 public static class IYoutubeBinding
 {
     static bool autoCloseOnComplete;
 
-    public static void SetAutoCloseOnComplete(bool autoClose)
-    {
-        autoCloseOnComplete = autoClose;
-    }
+    public static void SetAutoCloseOnComplete(bool autoClose) => autoCloseOnComplete = autoClose;
 
     public static bool PlayVideo(string url, string quality)
     {

@@ -16,10 +16,7 @@ namespace UnityEngine
 
         public bool activeSelf { get; private set; } = true;
 
-        public GameObject()
-        {
-            AddComponent<Transform>();
-        }
+        public GameObject() => AddComponent<Transform>();
 
         public T AddComponent<T>() where T : Component, new()
         {
@@ -28,22 +25,14 @@ namespace UnityEngine
             return component;
         }
 
-        public T GetComponent<T>() where T : Component
-        {
-            return components.Find(c => c is T) as T;
-        }
+        public T GetComponent<T>() where T : Component => components.Find(c => c is T) as T;
 
-        /// <summary>
-        /// Calls the named method, private too, on each component that has it.
-        /// </summary>
+        /// <summary>Calls the named method, private too, on each component that has it.</summary>
         public void SendMessage(string methodName)
         {
             foreach (Component component in components.ToArray())
-            {
-                MethodInfo method = component.GetType().GetMethod(methodName,
-                    BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, System.Type.EmptyTypes);
-                method?.Invoke(component, null);
-            }
+                component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public
+                    | BindingFlags.NonPublic, System.Type.EmptyTypes)?.Invoke(component, null);
         }
 
         public void SetActive(bool value)
@@ -58,47 +47,30 @@ namespace UnityEngine
     {
         public GameObject gameObject { get; internal set; }
         public Transform transform => gameObject.GetComponent<Transform>();
-
-        public T GetComponent<T>() where T : Component
-        {
-            return gameObject.GetComponent<T>();
-        }
+        public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
     }
 
-    public class MonoBehaviour : Component
-    {
-    }
+    public class MonoBehaviour : Component { }
 
     public class Transform : Component
     {
         public Vector3 eulerAngles;
 
-        public void Rotate(Vector3 axis, float angle)
-        {
-            eulerAngles = new Vector3(eulerAngles.x + axis.x * angle, eulerAngles.y + axis.y * angle,
-                eulerAngles.z + axis.z * angle);
-        }
+        public void Rotate(Vector3 axis, float angle) => eulerAngles = new Vector3(eulerAngles.x + axis.x * angle,
+            eulerAngles.y + axis.y * angle, eulerAngles.z + axis.z * angle);
     }
 
-    public class RectTransform : Transform
-    {
-    }
+    public class RectTransform : Transform { }
 
     public struct Vector3
     {
         public float x, y, z;
-
-        public Vector3(float x, float y, float z)
-        {
-            this.x = x;
-            this.y = y;
-            this.z = z;
-        }
+        public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
     }
 
     public struct Quaternion
     {
-        public static Quaternion identity => new Quaternion();
+        public static readonly Quaternion identity;
     }
 
     public static class Time
@@ -108,19 +80,12 @@ namespace UnityEngine
 
     public static class Debug
     {
-        public static void Log(object message)
-        {
-            System.Console.WriteLine(message);
-        }
+        public static void Log(object message) => System.Console.WriteLine(message);
     }
 
-    public class Texture2D : Object
-    {
-    }
+    public class Texture2D : Object { }
 
-    public class Sprite : Object
-    {
-    }
+    public class Sprite : Object { }
 }
 
 namespace UnityEngine.UI
