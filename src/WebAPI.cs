@@ -75,7 +75,7 @@ public static class WebAPI
             // Length must be set before GetRequestStream; HttpWebRequest rejects changes once the
             // request has started.
             req.ContentLength           = bytes.Length;
-            System.IO.Stream os         = req.GetRequestStream();
+            using System.IO.Stream os   = req.GetRequestStream();
             os.Write(bytes, 0, bytes.Length);
             os.Close();
             
