@@ -39,8 +39,7 @@ public static class WebAPI
                 {
                     using ( StreamReader sr = new StreamReader(response.GetResponseStream()) )
                     {
-                        string result = sr.ReadToEnd();
-                        return result;
+                        return sr.ReadToEnd();
                     }
                 }
             }

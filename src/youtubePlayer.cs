@@ -50,6 +50,6 @@ public IYoutubeDelegate m_youtubeDel;
         // Closes the player by itself once the video finishes.
         IYoutubeBinding.SetAutoCloseOnComplete( true );
 
-        bool success = IYoutubeBinding.PlayVideo( m_youtubeURL, "medium");
+        IYoutubeBinding.PlayVideo( m_youtubeURL, "medium");
     }
 }
