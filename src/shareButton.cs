@@ -21,10 +21,10 @@ public class shareButton : MonoBehaviour
 	public void shareclick()
 	{	
 		string spritename = GetComponent<Image>().sprite.name;
-		string[] temp = spritename.Split('_');
+		string[] nameParts = spritename.Split('_');
 		// Sprite names must look like "name_N"; int.Parse throws if there is no underscore or N is
 		// not a number.
-		int levelToPost = int.Parse(temp[1]);
+		int levelToPost = int.Parse(nameParts[1]);
 		previewpanel.SetActive(true);
 		previewpanel.GetComponent<PreviewPanel>().init(levelToPost, tex);	
 	}

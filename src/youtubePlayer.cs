@@ -46,10 +46,10 @@ public IYoutubeDelegate m_youtubeDel;
     }
 
     //Play a video
-    public void playbutton(string m_youtubeURL){
+    public void playbutton(string youtubeURL){
         // Closes the player by itself once the video finishes.
         IYoutubeBinding.SetAutoCloseOnComplete( true );
 
-        IYoutubeBinding.PlayVideo( m_youtubeURL, "medium");
+        IYoutubeBinding.PlayVideo( youtubeURL, "medium");
     }
 }
